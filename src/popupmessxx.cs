@@ -189,7 +189,7 @@ public partial class PopMessageControl : UserControl, System.Web.UI.ICallbackEve
         ClientScriptManager cs = this.Page.ClientScript;
         // The client calls ReceiveServerData with the result; the final true makes the call
         // asynchronous.
-        string cb = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "", true);
+        string cb = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "context", true);
         string cbScript = "function CallServer(arg, context) {" + cb + "; }";
         // Keyed on type and name, so several instances register CallServer only once.
         cs.RegisterClientScriptBlock(this.GetType(), "CallServer", cbScript, true);
