@@ -1,11 +1,13 @@
 #!/bin/sh
 # Serves the site in the foreground on 127.0.0.1:${PORT:-8080}: Mono's ASP.NET
 # (fastcgi-mono-server4) behind nginx, which also serves the npm packages under /lib/.
+# Creates the membership database from App_Data/Users.sql where none exists.
 set -e
 cd "$(dirname "$0")"
 ROOT=$(pwd)
 APP=$ROOT/src/ModalPopup
 RUN=$(mktemp -d)
+[ -f "$APP/App_Data/aspnetdb.sqlite" ] || sqlite3 "$APP/App_Data/aspnetdb.sqlite" < "$APP/App_Data/Users.sql"
 fastcgi-mono-server4 /applications=/:"$APP" /socket=unix:"$RUN/mono.sock" &
 MONO=$!
 cat > "$RUN/nginx.conf" <<CONF
