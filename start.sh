@@ -26,7 +26,6 @@ http {
         location /lib/ { alias $ROOT/node_modules/; }
         location / {
             index Default.aspx;
-            fastcgi_index Default.aspx;
             fastcgi_pass unix:$RUN/mono.sock;
             include /etc/nginx/fastcgi_params;
             fastcgi_param PATH_INFO "";
