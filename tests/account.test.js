@@ -45,9 +45,11 @@ test('registering signs the user in and follows only local return addresses', as
 
     await logOut(page);
 
-    await register(page, newUser(), '//example.com');
-    assert.strictEqual(page.url(), siteUrl + '/');
-    await logOut(page);
+    for (const foreign of ['//example.com', '~//example.com']) {
+        await register(page, newUser(), foreign);
+        assert.strictEqual(page.url(), siteUrl + '/');
+        await logOut(page);
+    }
 
     await register(page, userName, '/About.aspx');
     assert.match(await page.textContent('body'), /Please enter a different user name/);

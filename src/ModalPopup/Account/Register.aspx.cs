@@ -30,10 +30,11 @@ namespace ModalPopup.Account
 
         private static bool IsLocalUrl(string url)
         {
-            // Application-relative paths are resolved by Response.Redirect.
+            // Application-relative paths are resolved by Response.Redirect, so the rest after "~"
+            // is checked as a rooted path.
             if (url.StartsWith("~/", StringComparison.Ordinal))
             {
-                return true;
+                url = url.Substring(1);
             }
             // Rejects "//host" and "/\host", which browsers treat as other hosts; "/" alone is
             // allowed. Precondition: url is non-empty.
